@@ -64,8 +64,8 @@ namespace BralaTia {
 		private void RefreshList() {
 			try {
 				Cursor = Cursors.WaitCursor;
-				grdTrips.DataSource = _store.ListDispatches(dteFrom.Date(), dteTo.Date(),
-					chkNotBack.Checked, btnSearch.Text());
+				grdTrips.DataSource = _store.ListDispatches(DetailEditors.Date(dteFrom), DetailEditors.Date(dteTo),
+					chkNotBack.Checked, DetailEditors.Text(btnSearch));
 			}
 			catch (Exception error) {
 				JobCardUi.Error(this, "load the gunsmith dispatches", error);

@@ -146,7 +146,7 @@ namespace BralaTia
             {
                 // ReadDetail then ShowDetail redraws the page with its own current values, so only
                 // its editability changes and nothing typed there is lost.
-                _editor.ShowDetail(_editor.ReadDetail(), _card, _actions.EditDetail);
+                ((IJobCardDetailEditor)_editor).ShowDetail(((IJobCardDetailEditor)_editor).ReadDetail(), _card, _actions.EditDetail);
             }
         }
 
@@ -201,7 +201,7 @@ namespace BralaTia
             {
                 // _detail is refreshed from the page here, so Save, the printouts and the quote
                 // and invoice notes all use what was typed there.
-                _detail = _editor.ReadDetail();
+                _detail = ((IJobCardDetailEditor)_editor).ReadDetail();
             }
         }
 
@@ -233,7 +233,7 @@ namespace BralaTia
             // control added to it never has to be listed here.
             if (_editor != null)
             {
-                object d = _editor.ReadDetail();
+                object d = ((IJobCardDetailEditor)_editor).ReadDetail();
                 // GetProperties returns the public instance properties of whatever detail object
                 // the page produced, and each value is appended in that order.
                 foreach (PropertyInfo p in d.GetType().GetProperties())
@@ -373,7 +373,7 @@ namespace BralaTia
             if (_editor != null && kept != null)
             {
                 _detail = kept;
-                _editor.ShowDetail(_detail, _card, true);
+                ((IJobCardDetailEditor)_editor).ShowDetail(_detail, _card, true);
             }
         }
 

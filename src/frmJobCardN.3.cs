@@ -93,7 +93,7 @@ namespace BralaTia
             {
                 // The input box is cleared only after the note is stored, so a failed save keeps
                 // the typed text.
-                _store.AddNote(_card.JobNumber, User, text, fromUser: true);
+                _store.AddNote(_card.JobNumber, User, text, toCustomer: true);
                 memNewNote.EditValue = null;
                 // The log shows the notes as re-read from the store, not text appended locally.
                 _card.Notes = _store.GetJobCard(_card.JobNumber).Notes;
