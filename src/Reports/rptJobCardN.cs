@@ -6,10 +6,7 @@
  * fills the sources and shows the pair of sections that matches the job type; a section whose
  * detail source holds no record prints its header only.
  */
-using System.ComponentModel;
-using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using BralaTia.Data;
 
 namespace BralaTia.Reports
 {

@@ -132,8 +132,9 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopup()
         {
-            var panel = new Panel();
-            var cal = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(0, 0) };
+            var panel = new Panel { Font = Font };
+            // Mono's calendar leaves out the day numbers at some font sizes; 8 pt shows them.
+            var cal = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(0, 0), Font = new Font(Font.FontFamily, 8f) };
             if (EditValue is DateTime) cal.SetDate((DateTime)EditValue);
             cal.DateSelected += (s, e) => { ClosePopup(); SetDate(e.Start); };
             var clear = new Button { Text = "Clear", Top = cal.Height + 2, Left = 2, Width = 70 };

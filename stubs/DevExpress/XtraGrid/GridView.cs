@@ -635,6 +635,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
             grid.CellBeginEdit += (s, e) => e.Cancel = !CanEdit(e.RowIndex, e.ColumnIndex);
             grid.CellClick += Grid_CellClick;
+            grid.CellPainting += (s, e) =>
+            {
+                // No check box in the filter row: those columns are not filtered.
+                if (e.RowIndex >= 0 && e.RowIndex < RowOffset && e.ColumnIndex >= 0 && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                {
+                    e.PaintBackground(e.CellBounds, false);
+                    e.Handled = true;
+                }
+            };
             grid.CellValueChanged += Grid_CellValueChanged;
             grid.DataError += (s, e) => e.ThrowException = false;
         }

@@ -37,19 +37,6 @@ namespace DevExpress.XtraPrinting
         public float PageWidth, PageHeight;
         public string Title;
         public readonly List<DocPage> Pages = new List<DocPage>();
-
-        /// <summary>All the text, page by page and line by line (top to bottom, left to right).</summary>
-        public string Text
-        {
-            get
-            {
-                var lines = new List<string>();
-                foreach (var page in Pages)
-                    foreach (var row in page.Items.Where(i => i.Text != null).GroupBy(i => Math.Round(i.Baseline)).OrderBy(g => g.Key))
-                        lines.Add(string.Join("  ", row.OrderBy(i => i.X).Select(i => i.Text)));
-                return string.Join("\n", lines);
-            }
-        }
     }
 
     /// <summary>Text widths from the standard Helvetica metrics, which the PDF export uses as well.</summary>

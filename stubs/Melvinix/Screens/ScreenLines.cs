@@ -35,7 +35,7 @@ namespace MelvinixCore
             _buttons = new[]
             {
                 ScreenUi.Button(bar, "Add line", (s, e) => { Lines.Rows.Add(Lines.NewRow()); Grid.CurrentCell = Grid.Rows[Grid.Rows.Count - 1].Cells[0]; Grid.Focus(); }),
-                ScreenUi.Button(bar, "Remove line", (s, e) => { if (Grid.CurrentRow != null) { Lines.Rows.RemoveAt(Grid.CurrentRow.Index); ShowTotal(); } })
+                ScreenUi.Button(bar, "Remove line", (s, e) => { var v = Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem as DataRowView; if (v != null) { v.Row.Delete(); ShowTotal(); } })
             };
             _total = new Label { AutoSize = true, Margin = new Padding(24, 9, 3, 3), Font = new System.Drawing.Font(Control.DefaultFont, System.Drawing.FontStyle.Bold) };
             bar.Controls.Add(_total);
