@@ -100,8 +100,12 @@ namespace SqlServerStandin
                     var name = Path.GetFileName(f);
                     if (s.Scalar("SELECT 1 FROM public.standin_schema WHERE file = '" + name.Replace("'", "''") + "' AND hash = '" + hash + "'") != null)
                         continue;
+                    // an earlier version of the script ran here: its seed rows stand, so only the new tables are made
+                    bool earlier = s.Scalar("SELECT 1 FROM public.standin_schema WHERE file = '" + name.Replace("'", "''") + "'") != null;
                     foreach (var batch in TSqlLexer.SplitGo(text))
                     {
+                        if (earlier && batch.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.Length > 0 && !l.StartsWith("--"))?.StartsWith("INSERT", StringComparison.OrdinalIgnoreCase) == true)
+                            continue;
                         try
                         {
                             s.Execute(batch, new List<SqlParam>());

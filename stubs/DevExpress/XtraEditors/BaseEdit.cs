@@ -222,8 +222,8 @@ namespace DevExpress.XtraEditors
             drop.Closed += (s, e) =>
             {
                 _drop = null;
+                // not disposed: Mono's message loop may still hand keys to a closed drop-down
                 OnPopupClosed(content);
-                BeginInvoke((Action)drop.Dispose);
             };
             _drop = drop;
             drop.Show(this, new Point(0, Height));
