@@ -498,6 +498,7 @@ namespace DevExpress.XtraReports.UI
             bar.Items.Add(new ToolStripButton("Zoom in", null, (s, e) => _view.SetZoom(_view.Zoom * 1.25f)));
             bar.Items.Add(new ToolStripButton("Zoom out", null, (s, e) => _view.SetZoom(_view.Zoom / 1.25f)));
             bar.Items.Add(new ToolStripLabel(_doc.Pages.Count + (_doc.Pages.Count == 1 ? " page" : " pages")));
+            bar.Items.Add(new ToolStripButton("Close", null, (s, e) => Close()));
             Controls.Add(_view);
             Controls.Add(bar);
         }
