@@ -20,9 +20,10 @@ namespace BralaTia.Tests
         static readonly string Cs = ConfigurationManager.ConnectionStrings["FA_DB"].ConnectionString;
         static readonly JobCardStore S = new JobCardStore(Cs);
 
+        static ReportTests() { JobCardSchema.Ensure(null); }
+
         static JobCardRecord Card(string customer)
         {
-            JobCardSchema.Ensure(null);
             var job = "R" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
             S.CreateJobCard(StoreCardTests.Card(job, "Firearm Repair", customer), StoreCardTests.Rifle("SER-" + job), "tester");
             return S.GetJobCard(job);
@@ -88,13 +89,7 @@ namespace BralaTia.Tests
         {
             var jc = Card("Anna Meyer");
             var user = "NOPRINTER" + Guid.NewGuid().ToString("N").Substring(0, 4);
-            using (var cn = new System.Data.SqlClient.SqlConnection(Cs))
-            using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO dbo.UserPrinters (UserName, A4Printer, LabelPrinter) VALUES (@u, 'NoSuchQueue', 'NoSuchQueue')", cn))
-            {
-                cmd.Parameters.AddWithValue("@u", user);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            StoreDb.ExecOn(Cs, "INSERT INTO dbo.UserPrinters (UserName, A4Printer, LabelPrinter) VALUES (@u, 'NoSuchQueue', 'NoSuchQueue')", "@u", user);
             var was = melvinix.PubClass.PUserName;
             melvinix.PubClass.PUserName = user;
             try
@@ -145,13 +140,7 @@ namespace BralaTia.Tests
         {
             var jc = Card("Thandi Zulu");
             jc.CustomerNumber = "C" + jc.JobNumber;
-            using (var cn = new System.Data.SqlClient.SqlConnection(Cs))
-            using (var cmd = new System.Data.SqlClient.SqlCommand("INSERT INTO dbo.Customer (CustomerNumber, CustomerName, EmailAddress) VALUES (@c, 'Thandi Zulu', 'thandi@localhost')", cn))
-            {
-                cmd.Parameters.AddWithValue("@c", jc.CustomerNumber);
-                cn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            StoreDb.ExecOn(Cs, "INSERT INTO dbo.Customer (CustomerNumber, CustomerName, EmailAddress) VALUES (@c, 'Thandi Zulu', 'thandi@localhost')", "@c", jc.CustomerNumber);
             var send = typeof(JobCardPrinting).Assembly.GetType("BralaTia.JobCardMailer").GetMethod("SendNewJobCardAsync");
             var error = await (Task<string>)send.Invoke(null, new object[] { jc, Detail(jc) });
             Assert.Contains("licence", error);

@@ -26,25 +26,21 @@ namespace BralaTia.Tests
         public string Next(string prefix) { return prefix + System.Threading.Interlocked.Increment(ref _seq); }
 
         /// <summary>Rows other modules write, by parameterized SQL.</summary>
-        public int Exec(string sql, params object[] nameValues)
-        {
-            using (var cn = new SqlConnection(Cs))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < nameValues.Length; i += 2) cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
-                cn.Open();
-                return cmd.ExecuteNonQuery();
-            }
-        }
+        public int Exec(string sql, params object[] nameValues) { return ExecOn(Cs, sql, nameValues); }
 
-        public object Scalar(string sql, params object[] nameValues)
+        public object Scalar(string sql, params object[] nameValues) { return Run(Cs, sql, nameValues, cmd => cmd.ExecuteScalar()); }
+
+        /// <summary>The same on any catalog, such as the program's own FA_DB.</summary>
+        public static int ExecOn(string cs, string sql, params object[] nameValues) { return (int)Run(cs, sql, nameValues, cmd => cmd.ExecuteNonQuery()); }
+
+        static object Run(string cs, string sql, object[] nameValues, Func<SqlCommand, object> run)
         {
-            using (var cn = new SqlConnection(Cs))
+            using (var cn = new SqlConnection(cs))
             using (var cmd = new SqlCommand(sql, cn))
             {
                 for (int i = 0; i < nameValues.Length; i += 2) cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1] ?? DBNull.Value);
                 cn.Open();
-                return cmd.ExecuteScalar();
+                return run(cmd);
             }
         }
     }

@@ -98,10 +98,11 @@ namespace SqlServerStandin
                     using (var sha = SHA256.Create())
                         hash = Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(text)));
                     var name = Path.GetFileName(f);
-                    if (s.Scalar("SELECT 1 FROM public.standin_schema WHERE file = '" + name.Replace("'", "''") + "' AND hash = '" + hash + "'") != null)
+                    var applied = s.Scalar("SELECT hash FROM public.standin_schema WHERE file = '" + name.Replace("'", "''") + "'") as string;
+                    if (applied == hash)
                         continue;
                     // an earlier version of the script ran here: its seed rows stand, so only the new tables are made
-                    bool earlier = s.Scalar("SELECT 1 FROM public.standin_schema WHERE file = '" + name.Replace("'", "''") + "'") != null;
+                    bool earlier = applied != null;
                     foreach (var batch in TSqlLexer.SplitGo(text))
                     {
                         if (earlier && batch.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.Length > 0 && !l.StartsWith("--"))?.StartsWith("INSERT", StringComparison.OrdinalIgnoreCase) == true)
