@@ -78,14 +78,13 @@ namespace BralaTia
         {
             try
             {
-                // Held while the grid is rebound, so the binding's own focus change doesn't run
-                // the leave prompt against the old record.
+                // Held while the grid is rebound and refocused, so neither focus change runs the
+                // leave prompt against the old record. ShowGunsmith clears it.
                 _loading = true;
                 _gunsmiths = _store.GetGunsmithInfos();
                 grdGunsmiths.DataSource = _gunsmiths;
 
                 int handle = Math.Max(0, _gunsmiths.FindIndex((GunsmithInfo g) => g.ID == focusId));
-                _loading = false;
 
                 // With no gunsmiths at all, a blank new record is shown so the panel still has
                 // something to edit.

@@ -53,6 +53,11 @@ namespace BralaTia.Tests
             bool ok = false;
             Assert.Empty(Ui.Open(() => new Form(), f => ok = print(f)));
             Assert.True(ok);
+            return Landed(since, holding);
+        }
+
+        static string Landed(DateTime since, string holding)
+        {
             var folders = new[] { Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), "/var/spool/cups-pdf/ANONYMOUS" };
             for (int i = 0; i < 60; i++)
             {
@@ -82,6 +87,38 @@ namespace BralaTia.Tests
             var jc = Card("Pieter Botha");
             var text = Printed(owner => JobCardPrinting.PrintA4(owner, JobCardPrinting.BuildJobCard(jc, Detail(jc))), jc.JobNumber);
             Assert.Contains("Pieter Botha", text);
+        }
+
+        [Fact]
+        public void JobCardsList_PrintedFromItsPreview_HoldsEachCard()
+        {
+            var cards = new[] { Card("Ruan Venter"), Card("Zanele Khumalo"), Card("Kobus Pretorius") };
+            var since = DateTime.Now.AddSeconds(-1);
+            var step = 0;
+            Assert.Empty(Ui.Open(() => new frmJobCardsMain(), f => Ui.Click(f, "bbiPrintList_ItemClick"), dialog =>
+            {
+                if (dialog is PrintPreviewDialog)
+                {
+                    // Print is pressed once, from the preview's own loop; once printed the preview is closed.
+                    if (step == 0)
+                    {
+                        step = 1;
+                        dialog.BeginInvoke(new Action(() =>
+                        {
+                            try { dialog.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick(); }
+                            finally { step = 2; }
+                        }));
+                    }
+                    else if (step == 2) dialog.Close();
+                    return true;
+                }
+                if (step != 1) return false;
+                // The printer dialog, on this machine's default queue.
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                return true;
+            }));
+            var text = Landed(since, cards[0].JobNumber);
+            Assert.All(cards, c => Assert.Contains(c.JobNumber, text));
         }
 
         [Fact]

@@ -17,7 +17,8 @@ namespace BralaTia.Tests
     /// </summary>
     static class Ui
     {
-        public static List<string> Open(Func<Form> make, Action<Form> then = null)
+        /// <summary>answer may take a dialog over (true) instead of having it closed as a fault.</summary>
+        public static List<string> Open(Func<Form> make, Action<Form> then = null, Func<Form, bool> answer = null)
         {
             var problems = new List<string>();
             var thread = new Thread(() =>
@@ -31,6 +32,7 @@ namespace BralaTia.Tests
                 {
                     foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
                     {
+                        if (answer != null && answer(other)) continue;
                         // A question on closing (unsaved changes) is the screen's own and is not a fault.
                         if (!closing) problems.Add(other.Text + ": " + string.Join(" ", Texts(other)));
                         other.Close();
@@ -67,6 +69,13 @@ namespace BralaTia.Tests
         static IEnumerable<string> Texts(Control c)
         {
             return new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts)).Where(t => !string.IsNullOrEmpty(t));
+        }
+
+        /// <summary>Runs a screen's own handler, as its button or item does.</summary>
+        public static void Click(Form form, string handler)
+        {
+            var method = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            method.Invoke(form, new object[method.GetParameters().Length]);
         }
 
         public static T Field<T>(object owner, string name)
@@ -109,6 +118,24 @@ namespace BralaTia.Tests
             {
                 var status = Ui.Field<DevExpress.XtraEditors.CheckedComboBoxEdit>(f, "cboStatuses");
                 Assert.NotEmpty(status.Properties.Items.Cast<object>());
+            });
+        }
+
+        [Fact]
+        public void JobCardsList_SearchMatchingNothing_FromTheLastRow_ShowsNoRows()
+        {
+            Card("Firearm Repair", StoreCardTests.Rifle("SCR-3"));
+            Card("Cycle Repair", new CycleRepairDetail { Make = "Trek" });
+            Opens(() => new frmJobCardsMain(), f =>
+            {
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvJobs");
+                var last = 0;
+                while (view.GetRow(last + 1) != null) last++;
+                view.FocusedRowHandle = last;
+                Ui.Field<DevExpress.XtraEditors.ButtonEdit>(f, "btnSearch").EditValue = "NOMATCH" + Run;
+                Ui.Click(f, "btnSearch_ButtonClick");
+                Ui.Pump(300);
+                Assert.Null(view.GetRow(0));
             });
         }
 
@@ -157,6 +184,24 @@ namespace BralaTia.Tests
 
         [Fact]
         public void Gunsmiths_Opens() { Opens(() => new frmGunsmithsN()); }
+
+        [Fact]
+        public void Gunsmiths_TwoSavedInTurn_GiveTwoRowsAndNoQuestion()
+        {
+            var names = new[] { "Karoo Gunworks " + Run, "Zambezi Arms " + Run };
+            Opens(() => new frmGunsmithsN(), f =>
+            {
+                foreach (var name in names)
+                {
+                    Ui.Click(f, "bbiNew_ItemClick");
+                    Ui.Field<DevExpress.XtraEditors.TextEdit>(f, "txtName").EditValue = name;
+                    Ui.Field<DevExpress.XtraEditors.ButtonEdit>(f, "btnSupplier").EditValue = "SUP1";
+                    Ui.Click(f, "bbiSave_ItemClick");
+                    Ui.Pump(300);
+                }
+            });
+            Assert.All(names, name => Assert.Single(S.GetGunsmithInfos(), g => g.GunsmithTradingName == name));
+        }
 
         [Fact]
         public void GunsmithDispatches_ListAndADispatchOpen()

@@ -31,7 +31,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>
         /// Previews the rows as shown (order, groups, filter, cell colours and bold), the columns
-        /// scaled to the page width, with the footer after the last row. The dialog prints.
+        /// scaled to the page width, with the footer after the last row. Its Print button prints
+        /// to the printer the user picks.
         /// </summary>
         internal void ShowPrintPreview()
         {
@@ -47,6 +48,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             oDocument.BeginPrint += (s, e) => iNext = 0;
             oDocument.PrintPage += (s, e) =>
             {
+                if (!oDocument.PrintController.IsPreview)
+                {
+                    // Mono's printer graphics draw nothing in their default unit and keep the last
+                    // page's transform: points, scaled to hundredths of an inch, as on the preview.
+                    e.Graphics.ResetTransform();
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.ScaleTransform(0.72f, 0.72f);
+                }
                 // Drawn in grid pixels, shrunk when the columns are wider than the page.
                 var fScale = Math.Min(1f, e.MarginBounds.Width / fTotal);
                 e.Graphics.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
@@ -101,7 +110,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             using (oDocument)
             using (var oDialog = new PrintPreviewDialog { Document = oDocument, Width = 900, Height = 700 })
             {
+                // Mono's own print button of the dialog does nothing.
+                var oBar = new ToolStrip();
+                oBar.Items.Add(new ToolStripButton("Print...", null, (s, e) => PrintTo(oDialog, oDocument)));
+                oDialog.Controls.Add(oBar);
                 oDialog.ShowDialog(_control.FindForm());
+            }
+        }
+
+        private static void PrintTo(IWin32Window owner, PrintDocument document)
+        {
+            using (var oDialog = new PrintDialog { Document = document, UseEXDialog = true })
+            {
+                if (oDialog.ShowDialog(owner) == DialogResult.OK)
+                {
+                    document.PrintController = new StandardPrintController();
+                    document.Print();
+                }
             }
         }
 

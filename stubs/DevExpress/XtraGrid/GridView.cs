@@ -324,10 +324,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void SetData(object dataSource)
         {
+            var oPrevRow = GetFocusedRow();
             var oList = dataSource == null ? null : ListBindingHelper.GetList(dataSource) as IList;
             _list = oList ?? new object[0];
             _props = oList == null ? null : ListBindingHelper.GetListItemProperties(oList);
-            Rebuild(true, null);
+            // The old order indexes the old list: it is dropped before anything reads the new one.
+            _order = new int[0];
+            Rebuild(true, null, oPrevRow);
         }
 
         internal void LayoutChanged()
@@ -341,12 +344,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// </summary>
         private void Rebuild(bool columns, object keep)
         {
+            Rebuild(columns, keep, GetFocusedRow());
+        }
+
+        private void Rebuild(bool columns, object keep, object prevRow)
+        {
             if (_control == null || _init > 0)
             {
                 return;
             }
             var iPrev = _focus;
-            var oPrevRow = GetFocusedRow();
             _syncing = true;
             try
             {
@@ -368,7 +375,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             _focus = iKeep >= 0 ? iKeep : _order.Length > 0 ? 0 : Invalid;
             SyncCurrent();
-            if (_focus != iPrev || !ReferenceEquals(oPrevRow, GetFocusedRow()))
+            if (_focus != iPrev || !ReferenceEquals(prevRow, GetFocusedRow()))
             {
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(iPrev, _focus));
             }

@@ -172,7 +172,7 @@ namespace MelvinixTasksN
             return bytes < 1024 ? bytes + " B" : bytes < 1024 * 1024 ? (bytes / 1024.0).ToString("0.#") + " KB" : (bytes / 1048576.0).ToString("0.#") + " MB";
         }
 
-        /// <summary>Writes the file to the temp folder and opens it with its program.</summary>
+        /// <summary>Writes the file to the temp folder and opens it with its program (xdg-open).</summary>
         private void OpenSelected()
         {
             if (_list.SelectedItems.Count != 1 || !_canOpen) return;
@@ -187,7 +187,8 @@ namespace MelvinixTasksN
                 Directory.CreateDirectory(dir);
                 string path = Path.Combine(dir, TaskAttachmentRules.SafeFileName(name));
                 File.WriteAllBytes(path, data);
-                Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+                // Handed to xdg-open: Mono refuses to shell-execute a document.
+                Process.Start("xdg-open", "\"" + path + "\"");
             }
             catch (Exception ex)
             {
