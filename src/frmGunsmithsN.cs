@@ -227,7 +227,12 @@ namespace BralaTia
                     _loading = false;
                     return;
                 }
-                ShowGunsmith(g);
+                // After a Yes, Save has reloaded the list, so the picked gunsmith is focused and
+                // shown from the new one.
+                if (_gunsmiths.Contains(g))
+                    ShowGunsmith(g);
+                else
+                    LoadList(g.ID);
             }
         }
 

@@ -204,6 +204,29 @@ namespace BralaTia.Tests
         }
 
         [Fact]
+        public void Gunsmiths_EditedThenLeftWithYes_SavesOnceAndShowsThePickedFocused()
+        {
+            string first = "Highveld " + Run, second = "Karoo " + Run;
+            S.SaveGunsmith(new GunsmithInfo { GunsmithTradingName = first, SupplierAccount = "SUP1" });
+            S.SaveGunsmith(new GunsmithInfo { GunsmithTradingName = second, SupplierAccount = "SUP1" });
+            var asked = 0;
+            Assert.Empty(Ui.Open(() => new frmGunsmithsN(), f =>
+            {
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvGunsmiths");
+                Func<string, int> row = name => view.GetRowHandle(Ui.Field<List<GunsmithInfo>>(f, "_gunsmiths").FindIndex(g => g.GunsmithTradingName == name));
+                view.FocusedRowHandle = row(second);
+                Ui.Field<DevExpress.XtraEditors.TextEdit>(f, "txtName").EditValue = second + " CC";
+                view.FocusedRowHandle = row(first);
+                Ui.Pump(300);
+                var shown = Ui.Field<GunsmithInfo>(f, "_current");
+                Assert.Equal(first, shown.GunsmithTradingName);
+                Assert.Same(shown, view.GetFocusedRow());
+            }, box => { asked++; box.DialogResult = DialogResult.Yes; return true; }));
+            Assert.Equal(1, asked);
+            Assert.Single(S.GetGunsmithInfos(), g => g.GunsmithTradingName == second + " CC");
+        }
+
+        [Fact]
         public void GunsmithDispatches_ListAndADispatchOpen()
         {
             var job = Card("Firearm Repair", StoreCardTests.Rifle("SCR-2"));
