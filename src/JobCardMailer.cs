@@ -68,7 +68,10 @@ namespace BralaTia
             // Trimming drops the space when there is no title. For example, "Mr" and "Smith" give
             // "Mr Smith", while an empty title gives just "Smith".
             string name = (cust.Title + " " + cust.CustomerName).Trim();
-            string htmlFile = branded ? BuildBrandedBody(jc.JobNumber, name) : null;
+            string htmlFile;
+            // A Temp folder or file that can't be written ends the task with its message too.
+            try { htmlFile = branded ? BuildBrandedBody(jc.JobNumber, name) : null; }
+            catch (Exception ex) { return Task.FromResult(ex.Message); }
             string acct = (jc.CustomerNumber ?? "").Trim();
             // A shared subject prefix; each path adds its own tail. Account 1234 and job J001 give
             // "C1234/JOBCARD/J001 - ".

@@ -210,12 +210,23 @@ namespace BralaTia
             }
 
             // LoadLists clears the make items, so the current text is kept and put back. The flag
-            // stops that reassignment from rebuilding the model list.
+            // stops that reassignment from rebuilding the model list, and is cleared however the
+            // reload ends.
             string make = DetailEditors.Text(cboMake);
             _loading = true;
-            LoadLists();
-            cboMake.EditValue = make;
-            _loading = false;
+            try
+            {
+                LoadLists();
+                cboMake.EditValue = make;
+            }
+            catch (Exception ex)
+            {
+                JobCardUi.Error(this, "reload the firearm lookups", ex);
+            }
+            finally
+            {
+                _loading = false;
+            }
         }
 
         /// <summary>Adds a model to the models table for the selected make.</summary>

@@ -269,10 +269,12 @@ namespace BralaTia
             memNotesIn.Properties.ReadOnly = _dispatch.Received || !_dispatch.Dispatched;
 
             // Explains a disabled Items back button for a linked gunsmith whose items are out but
-            // not yet releasable.
+            // not yet releasable; in any other state the button has no hint.
             if (linked && _dispatch.Dispatched && !_dispatch.Received && !_actions.Receive)
                 bbiReceive.Hint = "The gunsmith hasn't sent the items back yet "
                     + "(their jobcard must be DISPATCHED). Use Check status.";
+            else
+                bbiReceive.Hint = null;
         }
 
         /// <summary>

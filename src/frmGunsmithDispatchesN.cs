@@ -385,7 +385,7 @@ namespace BralaTia {
 			this.btnSearch.MenuManager = this.ribbonControl;
 			this.btnSearch.Name = "btnSearch";
 			this.btnSearch.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Search)});
 			this.btnSearch.Properties.NullValuePrompt = "Jobcard, gunsmith, their jobcard or customer";
 			this.btnSearch.Size = new System.Drawing.Size(442, 20);
 			this.btnSearch.StyleController = this.layoutControl;

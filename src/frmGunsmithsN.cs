@@ -205,8 +205,12 @@ namespace BralaTia
             DialogResult r = XtraMessageBox.Show(this, "Save your changes to " +
                 (DetailEditors.Text(txtName).Length > 0 ? DetailEditors.Text(txtName) : "this gunsmith")
                 + "?", "Melvinix Jobcards", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            // No leaves without saving. Yes leaves only if Save succeeds. Cancel, or a save that
-            // fails validation or storage, keeps the user where they are.
+            // No leaves without saving: Test or a failed save may have written the edits into the
+            // listed row object, so the list is read again from the store. Yes leaves only if Save
+            // succeeds. Cancel, or a save that fails validation or storage, keeps the user where
+            // they are.
+            if (r == DialogResult.No)
+                LoadList(_current.ID);
             return r == DialogResult.No || (r == DialogResult.Yes && Save());
         }
 
@@ -227,8 +231,8 @@ namespace BralaTia
                     _loading = false;
                     return;
                 }
-                // After a Yes, Save has reloaded the list, so the picked gunsmith is focused and
-                // shown from the new one.
+                // After a Yes or a No the list has been reloaded, so the picked gunsmith is
+                // focused and shown from the new one.
                 if (_gunsmiths.Contains(g))
                     ShowGunsmith(g);
                 else

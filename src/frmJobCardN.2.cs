@@ -285,10 +285,10 @@ namespace BralaTia
 
             JobCardRecord c = _card;
             c.CustomerNumber = (customer.CustomerNumber ?? "").Trim();
-            // Each part is trimmed and joined with spaces, then the whole is trimmed. Title "Mr",
-            // initial "J" and name "Smith" give "Mr J Smith". With no title, " J Smith" trims to
-            // "J Smith".
-            c.CustomerName = ((customer.Title ?? "").Trim() + " " + (customer.Initial ?? "").Trim() + " " + (customer.CustomerName ?? "").Trim()).Trim();
+            // Each part is trimmed and the non-blank ones are joined with spaces. Title "Mr",
+            // initial "J" and name "Smith" give "Mr J Smith". With no title, or no initial, the
+            // part is left out: "J Smith", "Mr Smith".
+            c.CustomerName = string.Join(" ", new[] { customer.Title, customer.Initial, customer.CustomerName }.Select(p => (p ?? "").Trim()).Where(p => p.Length > 0));
             c.Address1 = customer.Address1;
             c.Address2 = customer.Address2;
             c.Address3 = customer.Address3;
@@ -825,8 +825,9 @@ namespace BralaTia
         private void gvQuotes_DoubleClick(object sender, EventArgs e)
         {
             QuoteLinkRow focused = gvQuotes.GetFocusedRow() as QuoteLinkRow;
-            // A double-click with no focused row does nothing.
-            if (focused == null) return;
+            // A double-click with no focused row does nothing. Edits are saved first, as the card
+            // is reloaded when the quote closes.
+            if (focused == null || !SaveIfChanged()) return;
 
             using (MelvinixCore.frmQuoteN quote = new MelvinixCore.frmQuoteN())
             {

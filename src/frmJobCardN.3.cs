@@ -42,15 +42,17 @@ namespace BralaTia
                 Cursor = Cursors.Default;
             }
 
-            // For customer "A12 " and job "J7", the subject is "CA12/JOBCARD/J7".
+            // For customer "A12 " and job "J7", the subject is "CA12/JOBCARD/J7". A null customer
+            // number counts as empty, as it does for the task.
+            string customer = (_card.CustomerNumber ?? "").Trim();
             var mail = new frmSendMailC
             {
-                MTypeNumber = _card.CustomerNumber.Trim(),
+                MTypeNumber = customer,
                 IsNew = true,
                 MailAttachment = pdf,
                 PDFFile = pdf,
                 MType = eNums.MailType.Customer,
-                iSubject = "C" + _card.CustomerNumber.Trim() + "/JOBCARD/"
+                iSubject = "C" + customer + "/JOBCARD/"
                            + _card.JobNumber.Trim()
             };
             mail.Show();

@@ -537,8 +537,9 @@ namespace BralaTia
         private void bbiSetup_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The right is checked again at click time. After the dialog closes, both lists are
-            // refilled under _loading so that no query runs. The previous choice is put back only
-            // if it still exists, so a location or code that was removed falls back to AnyItem.
+            // refilled under _loading so that no query runs per editor. The previous choice is put
+            // back only if it still exists, so a location or code that was removed falls back to
+            // AnyItem, and the list is then refreshed once to match the filter shown.
             if (!frmJobCardSetupN.CanOpen)
             {
                 JobCardUi.NoRight(this);
@@ -575,6 +576,7 @@ namespace BralaTia
             {
                 _loading = false;
             }
+            RefreshList();
         }
     }
 }

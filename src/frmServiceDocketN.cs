@@ -374,11 +374,16 @@ namespace BralaTia
 
 			ReadForm();
 			// The confirmed return is applied to the record in memory and stored by the Save
-			// below.
+			// below. A failed save takes the whole return back off the record.
+			string returnedDate = _docket.ReturnedDate, returnedUser = _docket.ReturnedUser;
 			WorkshopRules.MarkReturned(_docket, User, DateTime.Now);
 
 			if (!Save())
+			{
 				_docket.Closed = false;
+				_docket.ReturnedDate = returnedDate;
+				_docket.ReturnedUser = returnedUser;
+			}
 		}
 
 		private void bbiPrint_ItemClick(object sender, ItemClickEventArgs e)

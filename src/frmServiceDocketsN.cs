@@ -461,7 +461,7 @@ namespace BralaTia
             this.btnSearch.MenuManager = this.ribbonControl;
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close)});
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Search)});
             this.btnSearch.Properties.NullValuePrompt = "Docket, jobcard, customer, supplier, serial, model or tracking number";
             this.btnSearch.Size = new System.Drawing.Size(764, 20);
             this.btnSearch.StyleController = this.layoutControl;

@@ -98,7 +98,7 @@ namespace BralaTia
             this.bbiUp.Caption = "Move up";
             this.bbiUp.Id = 1;
             this.bbiUp.Name = "bbiUp";
-            this.bbiUp.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
+            this.bbiUp.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.Up)));
             this.bbiUp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiUp_ItemClick);
             // 
@@ -107,7 +107,7 @@ namespace BralaTia
             this.bbiDown.Caption = "Move down";
             this.bbiDown.Id = 2;
             this.bbiDown.Name = "bbiDown";
-            this.bbiDown.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Space | System.Windows.Forms.Keys.Control) 
+            this.bbiDown.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.Down)));
             this.bbiDown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbiDown_ItemClick);
             // 

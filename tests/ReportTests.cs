@@ -157,6 +157,10 @@ namespace BralaTia.Tests
             var text = Exported(JobCardPrinting.BuildServiceDocket(S.GetDocket(number)));
             Assert.Contains(number, text);
             Assert.Contains("Arms and Co", text);
+            // Every field stays inside the page's usable width.
+            using (var report = JobCardPrinting.BuildServiceDocket(S.GetDocket(number)))
+                Assert.All(report.Bands.SelectMany(b => b.Controls), c =>
+                    Assert.InRange(c.LocationFloat.X + c.SizeF.Width, 0, report.PageWidth - report.Margins.Left - report.Margins.Right));
         }
 
         [Fact]
@@ -178,9 +182,27 @@ namespace BralaTia.Tests
             var jc = Card("Thandi Zulu");
             jc.CustomerNumber = "C" + jc.JobNumber;
             StoreDb.ExecOn(Cs, "INSERT INTO dbo.Customer (CustomerNumber, CustomerName, EmailAddress) VALUES (@c, 'Thandi Zulu', 'thandi@localhost')", "@c", jc.CustomerNumber);
+            Assert.Contains("licence", await SendNewCard(jc));
+        }
+
+        static Task<string> SendNewCard(JobCardRecord jc)
+        {
             var send = typeof(JobCardPrinting).Assembly.GetType("BralaTia.JobCardMailer").GetMethod("SendNewJobCardAsync");
-            var error = await (Task<string>)send.Invoke(null, new object[] { jc, Detail(jc) });
-            Assert.Contains("licence", error);
+            return (Task<string>)send.Invoke(null, new object[] { jc, Detail(jc) });
+        }
+
+        [Fact]
+        public async Task NewCardMail_Branded_WhoseTempFileCannotBeWritten_EndsWithTheError()
+        {
+            var jc = Card("Musa Dube");
+            jc.CustomerNumber = "C" + jc.JobNumber;
+            StoreDb.ExecOn(Cs, "INSERT INTO dbo.Customer (CustomerNumber, CustomerName, EmailAddress) VALUES (@c, 'Musa Dube', 'musa@localhost')", "@c", jc.CustomerNumber);
+            // A folder where the branded body's .mht file goes.
+            var blocked = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Temp", "BGJobcard-" + jc.JobNumber + ".mht");
+            Directory.CreateDirectory(blocked);
+            melvinix.PubClass.MyBonusM = true;
+            try { Assert.False(string.IsNullOrEmpty(await SendNewCard(jc))); }
+            finally { melvinix.PubClass.MyBonusM = false; Directory.Delete(blocked); }
         }
     }
 }

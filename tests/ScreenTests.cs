@@ -111,6 +111,13 @@ namespace BralaTia.Tests
             Assert.Empty(Ui.Open(make, then));
         }
 
+        /// <summary>The search box's button shows what it does: it runs the search.</summary>
+        static void SearchesWithASearchButton(Form list)
+        {
+            var button = Ui.Field<DevExpress.XtraEditors.ButtonEdit>(list, "btnSearch").Properties.Buttons[0];
+            Assert.Equal(DevExpress.XtraEditors.Controls.ButtonPredefines.Search, button.Kind);
+        }
+
         [Fact]
         public void JobCardsList_OpensWithItsFiltersFilled()
         {
@@ -137,6 +144,28 @@ namespace BralaTia.Tests
                 Ui.Pump(300);
                 Assert.Null(view.GetRow(0));
             });
+        }
+
+        [Fact]
+        public void JobCardsList_FilteredOnALocationThatSetupRemoves_ShowsAnyLocationAgain()
+        {
+            var place = "Vault " + Run;
+            S.AddLocation(place);
+            var job = Card("Cycle Repair", new CycleRepairDetail { Make = "Scott" });
+            Assert.Empty(Ui.Open(() => new frmJobCardsMain(), f =>
+            {
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvJobs");
+                Ui.Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cboLocation").EditValue = place;
+                Assert.True(view.LocateByValue("JobNumber", job) < 0);
+                S.DeleteLocation(S.GetLocationRows().Single(l => l.Location == place).ID);
+                Ui.Click(f, "bbiSetup_ItemClick");
+                Assert.True(view.LocateByValue("JobNumber", job) >= 0);
+            }, setup =>
+            {
+                if (!(setup is frmJobCardSetupN)) return false;
+                setup.Close();
+                return true;
+            }));
         }
 
         [Theory]
@@ -167,7 +196,58 @@ namespace BralaTia.Tests
         }
 
         [Fact]
+        public void ExistingCard_WithNoCustomerNumber_EmailsOpenTheMailForm()
+        {
+            var job = Card("Firearm Repair", StoreCardTests.Rifle("SCR-4"));
+            Opens(() => new frmJobCardN { sJobNumber = job }, f =>
+            {
+                Ui.Field<JobCardRecord>(f, "_card").CustomerNumber = null;
+                Ui.Click(f, "bbiEmail_ItemClick");
+                var mail = Application.OpenForms.OfType<MelvinixCore.frmSendMailC>().Single();
+                Assert.Equal("C/JOBCARD/" + job, mail.iSubject);
+                mail.Close();
+            });
+        }
+
+        [Fact]
+        public void ExistingCard_EditedThenALinkedQuoteOpened_KeepsTheEdit()
+        {
+            var job = Card("Firearm Repair", StoreCardTests.Rifle("SCR-5"));
+            StoreDb.ExecOn(ConfigurationManager.ConnectionStrings["FA_DB"].ConnectionString,
+                "INSERT INTO dbo.JobCardQuotes (JobNumber, QuoteNumber, Accepted, PartsUpdated, LabourUpdated, NotesUpdated) VALUES (@j, @q, 0, 0, 0, 0)", "@j", job, "@q", "Q" + job);
+            Assert.Empty(Ui.Open(() => new frmJobCardN { sJobNumber = job }, f =>
+            {
+                Ui.Field<DevExpress.XtraEditors.MemoEdit>(f, "memFault").EditValue = "Trigger creep";
+                Ui.Click(f, "gvQuotes_DoubleClick");
+            }, quote =>
+            {
+                if (!(quote is MelvinixCore.frmQuoteN)) return false;
+                quote.Close();
+                return true;
+            }));
+            Assert.Equal("Trigger creep", S.GetJobCard(job).Fault);
+        }
+
+        [Fact]
         public void WorkshopBoard_Opens() { Opens(() => new frmWorkshopBoardN()); }
+
+        [Fact]
+        public void WorkshopBoard_CtrlShiftDown_MovesTheFocusedJobDown()
+        {
+            var jobs = new[] { Card("Cycle Repair", new CycleRepairDetail { Make = "Merida" }), Card("Cycle Repair", new CycleRepairDetail { Make = "Cannondale" }) };
+            Opens(() => new frmWorkshopBoardN(), f =>
+            {
+                Func<string, int> at = job => Ui.Field<List<BoardJob>>(f, "_shown").FindIndex(j => j.JobNumber == job);
+                var first = jobs.OrderBy(at).First();
+                Func<int> place = () => at(first);
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvBoard");
+                int before = place();
+                view.FocusedRowHandle = view.GetRowHandle(before);
+                var key = f.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True((bool)key.Invoke(f, new object[] { new Message(), Keys.Control | Keys.Shift | Keys.Down }));
+                Assert.Equal(before + 1, place());
+            });
+        }
 
         [Fact]
         public void WorkInProgress_Opens() { Opens(() => new frmWorkInProgressN()); }
@@ -178,8 +258,25 @@ namespace BralaTia.Tests
             var job = Card("General Repair", new GeneralRepairDetail { ItemDescription = "Lawn mower" });
             var number = "SD" + Run + Guid.NewGuid().ToString("N").Substring(0, 4);
             S.CreateDocket(new ServiceDocketRecord { ServiceDocketNumber = number, JobNumber = job, RequestDate = DateTime.Now, UserName = "TESTER", CustomerName = "Ann Smith", SupplierNumber = "SUP1", SupplierName = "Arms & Co" });
-            Opens(() => new frmServiceDocketsN());
+            Opens(() => new frmServiceDocketsN(), SearchesWithASearchButton);
             Opens(() => new frmServiceDocketN { fAction = 2, IsNew = false, iJobNumber = job, iServiceDocketNumber = number });
+        }
+
+        [Fact]
+        public void ServiceDocket_MarkedReturnedButNotSaved_KeepsNoReturnOnTheRecord()
+        {
+            var job = Card("General Repair", new GeneralRepairDetail { ItemDescription = "Chainsaw" });
+            var number = "SD" + Run + Guid.NewGuid().ToString("N").Substring(0, 4);
+            S.CreateDocket(new ServiceDocketRecord { ServiceDocketNumber = number, JobNumber = job, RequestDate = DateTime.Now, UserName = "TESTER", CustomerName = "Ann Smith", SupplierNumber = "SUP1", SupplierName = "Arms & Co" });
+            // A docket stored with no supplier, so its save is refused.
+            StoreDb.ExecOn(ConfigurationManager.ConnectionStrings["FA_DB"].ConnectionString, "UPDATE dbo.ServiceDocket SET SupplierNumber = NULL WHERE ServiceDocketNumber = @n", "@n", number);
+            Assert.Empty(Ui.Open(() => new frmServiceDocketN { fAction = 2, IsNew = false, iJobNumber = job, iServiceDocketNumber = number }, f =>
+            {
+                Ui.Click(f, "bbiReturned_ItemClick");
+                var docket = Ui.Field<ServiceDocketRecord>(f, "_docket");
+                Assert.False(docket.Closed);
+                Assert.True(string.IsNullOrEmpty(docket.ReturnedDate) && string.IsNullOrEmpty(docket.ReturnedUser));
+            }, box => { box.DialogResult = DialogResult.Yes; return true; }));
         }
 
         [Fact]
@@ -227,13 +324,57 @@ namespace BralaTia.Tests
         }
 
         [Fact]
+        public void Gunsmiths_EditedTestedThenLeftWithNo_ShowsTheStoredGunsmithOnReturn()
+        {
+            string first = "Lowveld " + Run, second = "Kalahari " + Run;
+            S.SaveGunsmith(new GunsmithInfo { GunsmithTradingName = first, SupplierAccount = "SUP1" });
+            S.SaveGunsmith(new GunsmithInfo { GunsmithTradingName = second, SupplierAccount = "SUP1" });
+            Assert.Empty(Ui.Open(() => new frmGunsmithsN(), f =>
+            {
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvGunsmiths");
+                Func<string, int> row = name => view.GetRowHandle(Ui.Field<List<GunsmithInfo>>(f, "_gunsmiths").FindIndex(g => g.GunsmithTradingName == name));
+                view.FocusedRowHandle = row(second);
+                Ui.Field<DevExpress.XtraEditors.TextEdit>(f, "txtName").EditValue = second + " CC";
+                Ui.Click(f, "bbiTest_ItemClick");
+                view.FocusedRowHandle = row(first);
+                view.FocusedRowHandle = row(second);
+                Ui.Pump(300);
+                Assert.Equal(second, Ui.Field<GunsmithInfo>(f, "_current").GunsmithTradingName);
+            }, box => { box.DialogResult = DialogResult.No; return true; }));
+        }
+
+        [Fact]
         public void GunsmithDispatches_ListAndADispatchOpen()
         {
             var job = Card("Firearm Repair", StoreCardTests.Rifle("SCR-2"));
             var g = S.SaveGunsmith(new GunsmithInfo { GunsmithTradingName = "Smith " + Run, CustomerAccount = "OUR1", SupplierAccount = "SUP1" });
             var id = S.CreateDispatch(new GunsmithDispatchRecord { JobNumber = job, GunsmithID = g, NotesOut = "Bedding", DateOut = DateTime.Today, DateIn = DateTime.Today }, "tester");
-            Opens(() => new frmGunsmithDispatchesN());
+            Opens(() => new frmGunsmithDispatchesN(), SearchesWithASearchButton);
             Opens(() => new frmGunsmithDispatchN(S, job, id));
+        }
+
+        [Fact]
+        public void GunsmithDispatch_CheckStatusFindingTheItemsReleased_DropsTheNotBackHint()
+        {
+            var job = Card("Firearm Repair", StoreCardTests.Rifle("SCR-6"));
+            // Their job numbers are at most ten characters.
+            var theirs = "G" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpperInvariant();
+            S.CreateJobCard(StoreCardTests.Card(theirs, "Firearm Repair"), StoreCardTests.Rifle("SCR-7"), "tester");
+            var g = S.SaveGunsmith(new GunsmithInfo { GunsmithTradingName = "Linked " + Run, CustomerAccount = "OUR1", SupplierAccount = "SUP1",
+                IsLinkedBranch = true, BranchCode = "B1", ConnectionString = ConfigurationManager.ConnectionStrings["FA_DB"].ConnectionString });
+            var id = S.CreateDispatch(new GunsmithDispatchRecord { JobNumber = job, GunsmithID = g, NotesOut = "Rebarrel", DateOut = DateTime.Today, DateIn = DateTime.Today }, "tester");
+            S.MarkBookedAtGunsmith(id, theirs, "tester");
+            S.DispatchToGunsmith(id, "tester", null);
+            S.SetRemoteStatus(id, "OPEN");
+            S.ChangeStatus(theirs, "tester", "DISPATCHED");
+            Opens(() => new frmGunsmithDispatchN(S, job, id), f =>
+            {
+                var receive = Ui.Field<DevExpress.XtraBars.BarButtonItem>(f, "bbiReceive");
+                Assert.False(string.IsNullOrEmpty(receive.Hint));
+                Ui.Click(f, "bbiCheckStatus_ItemClick");
+                Assert.True(receive.Enabled);
+                Assert.True(string.IsNullOrEmpty(receive.Hint));
+            });
         }
 
         [Fact]

@@ -178,6 +178,14 @@ namespace BralaTia.Tests
         }
 
         [Fact]
+        public void CustomerContact_WithABlankInitial_HasOneSpaceBetweenTitleAndName()
+        {
+            var cust = db.Next("CT");
+            db.Exec("INSERT INTO dbo.Customer (CustomerNumber, Title, Initial, CustomerName) VALUES (@c, 'Mr', ' ', 'Botha')", "@c", cust);
+            Assert.Equal("Mr Botha", S.GetCustomerContact(cust).Name);
+        }
+
+        [Fact]
         public void AcceptedQuote_IsAppliedOnce_AndNotesReachTheCustomer()
         {
             var j = db.Next("JQ");

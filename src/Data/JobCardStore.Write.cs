@@ -436,10 +436,11 @@ namespace BralaTia.Data
         {
             InTransaction(delegate(SqlConnection cn, SqlTransaction tx)
             {
-                // Reads the open WIP row for this task, locking it if found. A NULL or missing
+                // Reads the open WIP row for this task under a range lock held to the end, so a
+                // second assignment waits even when no row exists yet. A NULL or missing
                 // technician converts to an empty string, which means the task is free.
                 var inUse = Convert.ToString(Scalar(cn, tx,
-                    "SELECT TOP 1 Technician FROM dbo.StatusHistory WITH (UPDLOCK) WHERE JobNumber = @j AND TaskID = @t AND Status = 'WIP' AND Completed = 0",
+                    "SELECT TOP 1 Technician FROM dbo.StatusHistory WITH (UPDLOCK, HOLDLOCK) WHERE JobNumber = @j AND TaskID = @t AND Status = 'WIP' AND Completed = 0",
                     c =>
                     {
                         P(c, "@j", jobNumber, 50);

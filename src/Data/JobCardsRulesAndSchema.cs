@@ -369,12 +369,14 @@ END;";
                 {
                     // Serializes concurrent sessions before the IF OBJECT_ID checks; the lock is owned by the transaction.
                     using (SqlCommand lockCommand = new SqlCommand(
-                        "EXEC sp_getapplock @Resource = N'Melvinix.JobCardSchema', @LockMode = N'Exclusive', @LockOwner = N'Transaction', @LockTimeout = 30000",
+                        "DECLARE @result int; EXEC @result = sp_getapplock @Resource = N'Melvinix.JobCardSchema', @LockMode = N'Exclusive', @LockOwner = N'Transaction', @LockTimeout = 30000; SELECT @result",
                         connection, transaction))
                     {
                         // The 30000 ms timeout limits how long a second session waits for the lock
-                        // held by the first.
-                        lockCommand.ExecuteNonQuery();
+                        // held by the first. A negative result (timed out, refused or a deadlock
+                        // victim) is a failure: the batch never runs without the lock.
+                        if (Convert.ToInt32(lockCommand.ExecuteScalar()) < 0)
+                            throw new InvalidOperationException("The jobcard tables are being set up by another session; please try again.");
                     }
 
                     using (SqlCommand command = new SqlCommand(Sql, connection, transaction))

@@ -258,7 +258,9 @@ namespace BralaTia.Reports
                 // print a single copy
                 report.PrintingSystem.StartPrint += (s, e) => e.PrintDocument.PrinterSettings.Copies = 1;
 
-                report.Print(printer);
+                // The logo made for this label is released once it is printed.
+                try { report.Print(printer); }
+                finally { label.Logo?.Dispose(); }
             }
 
             return true;

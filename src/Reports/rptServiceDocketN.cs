@@ -37,7 +37,8 @@ namespace BralaTia.Reports
 
         /// <summary>
         /// Sizes are in the report's units: the usable width is 827 minus the 100 left and 100
-        /// right margins, giving 627, which the full-width headings and notes fill. The
+        /// right margins, giving 627, which the full-width headings and notes fill; the right-hand
+        /// values start at 440 and are 187 wide, so they end on the same edge. The
         /// BeginInit/EndInit pair holds back initialization until all properties are set.
         /// </summary>
         private void InitializeComponent()
@@ -224,7 +225,7 @@ namespace BralaTia.Reports
             this.lblRaised.LocationFloat = new DevExpress.Utils.PointFloat(440F, 125F);
             this.lblRaised.Name = "lblRaised";
             this.lblRaised.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.lblRaised.SizeF = new System.Drawing.SizeF(200F, 20F);
+            this.lblRaised.SizeF = new System.Drawing.SizeF(187F, 20F);
             this.lblRaised.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.lblRaised.TextFormatString = "{0:d MMM yyyy}";
             this.lblRaised.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
@@ -269,7 +270,7 @@ namespace BralaTia.Reports
             this.lblUser.LocationFloat = new DevExpress.Utils.PointFloat(440F, 150F);
             this.lblUser.Name = "lblUser";
             this.lblUser.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.lblUser.SizeF = new System.Drawing.SizeF(200F, 20F);
+            this.lblUser.SizeF = new System.Drawing.SizeF(187F, 20F);
             this.lblUser.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.lblUser.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // 
@@ -390,7 +391,7 @@ namespace BralaTia.Reports
             this.lblModel.LocationFloat = new DevExpress.Utils.PointFloat(440F, 350F);
             this.lblModel.Name = "lblModel";
             this.lblModel.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.lblModel.SizeF = new System.Drawing.SizeF(200F, 20F);
+            this.lblModel.SizeF = new System.Drawing.SizeF(187F, 20F);
             this.lblModel.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.lblModel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // 
@@ -434,7 +435,7 @@ namespace BralaTia.Reports
             this.lblWarranty.LocationFloat = new DevExpress.Utils.PointFloat(440F, 375F);
             this.lblWarranty.Name = "lblWarranty";
             this.lblWarranty.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.lblWarranty.SizeF = new System.Drawing.SizeF(200F, 20F);
+            this.lblWarranty.SizeF = new System.Drawing.SizeF(187F, 20F);
             this.lblWarranty.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.lblWarranty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // 
@@ -488,7 +489,7 @@ namespace BralaTia.Reports
             this.lblSent.LocationFloat = new DevExpress.Utils.PointFloat(440F, 435F);
             this.lblSent.Name = "lblSent";
             this.lblSent.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.lblSent.SizeF = new System.Drawing.SizeF(200F, 20F);
+            this.lblSent.SizeF = new System.Drawing.SizeF(187F, 20F);
             this.lblSent.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.lblSent.TextFormatString = "{0:d MMM yyyy}";
             this.lblSent.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;

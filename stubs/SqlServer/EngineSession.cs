@@ -171,11 +171,22 @@ namespace SqlServerStandin
                 var res = t.FindIndex(x => x.K == TK.Param && x.U == "@RESOURCE");
                 string resource = res >= 0 && res + 2 < t.Count ? t[res + 2].T : "";
                 if (res >= 0 && t[res + 2].K == TK.Param) resource = Convert.ToString(Value(t[res + 2].T));
-                using (var cmd = new NpgsqlCommand("SELECT pg_advisory_xact_lock(hashtext($1))", _cn, _tx))
+                // @LockTimeout in ms (negative: wait for ever); the status is 0 when granted, -1
+                // when the wait timed out, and goes to the variable of EXEC @status = ...
+                var to = t.FindIndex(x => x.K == TK.Param && x.U == "@LOCKTIMEOUT");
+                int timeout = to >= 0 && to + 2 < t.Count && int.TryParse(t[to + 2].T, out var ms) ? ms : -1;
+                var until = DateTime.UtcNow.AddMilliseconds(Math.Max(0, timeout));
+                int status = 0;
+                using (var cmd = new NpgsqlCommand("SELECT pg_try_advisory_xact_lock(hashtext($1))", _cn, _tx))
                 {
                     cmd.Parameters.Add(new NpgsqlParameter { Value = resource.ToLowerInvariant(), NpgsqlDbType = NpgsqlDbType.Text });
-                    cmd.ExecuteNonQuery();
+                    while (!(bool)cmd.ExecuteScalar())
+                    {
+                        if (timeout >= 0 && DateTime.UtcNow >= until) { status = -1; break; }
+                        System.Threading.Thread.Sleep(50);
+                    }
                 }
+                if (i == 3) Assign(t[1].T, TSqlLexer.Lex(status.ToString()));
                 return null;
             }
             throw new SqlStandinException(2812, "Could not find stored procedure '" + name + "'.");

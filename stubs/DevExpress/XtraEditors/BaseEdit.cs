@@ -172,6 +172,12 @@ namespace DevExpress.XtraEditors
                     var points = new[] { new Point(cx - 4, cy - 2 * d), new Point(cx + 4, cy - 2 * d), new Point(cx, cy + 2 * d) };
                     using (var brush = new SolidBrush(color)) e.Graphics.FillPolygon(brush, points);
                 }
+                else if (glyph == "search")
+                    using (var pen = new Pen(color, 2))
+                    {
+                        e.Graphics.DrawEllipse(pen, cx - 5, cy - 5, 7, 7);
+                        e.Graphics.DrawLine(pen, cx + 1, cy + 1, cx + 5, cy + 5);
+                    }
                 else TextRenderer.DrawText(e.Graphics, glyph, b.Font, b.ClientRectangle, color, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
             };
             b.Click += (s, e) => click();

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Close }
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Close, Search }
 
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
@@ -33,10 +33,10 @@ namespace DevExpress.XtraEditors.Controls
             set { _enabled = value; Changed?.Invoke(); }
         }
 
-        // "down" is drawn as an arrow; the others are text.
+        // "down" is drawn as an arrow and "search" as a magnifier; the others are text.
         internal string Glyph
         {
-            get { return Kind == ButtonPredefines.Combo ? "down" : Kind == ButtonPredefines.Close ? "x" : "..."; }
+            get { return Kind == ButtonPredefines.Combo ? "down" : Kind == ButtonPredefines.Close ? "x" : Kind == ButtonPredefines.Search ? "search" : "..."; }
         }
     }
 
