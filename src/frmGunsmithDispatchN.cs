@@ -541,11 +541,11 @@ namespace BralaTia
 
             if (HasChanges)
             {
-                DialogResult r = XtraMessageBox.Show(this, "Save your changes to the dispatch note?",
+                DialogResult answer = XtraMessageBox.Show(this, "Save your changes to the dispatch note?",
                     "Melvinix Jobcards", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 // Cancel keeps the form open, and so does Yes when the save fails; No closes
                 // without saving.
-                if (r == DialogResult.Cancel || (r == DialogResult.Yes && !Save())) e.Cancel = true;
+                if (answer == DialogResult.Cancel || (answer == DialogResult.Yes && !Save())) e.Cancel = true;
             }
         }
 

@@ -79,7 +79,7 @@ namespace BralaTia {
 		/// Null when no row is focused or the focused row isn't a GunsmithDispatchRecord, so
 		/// callers must check before use.
 		/// </summary>
-		private GunsmithDispatchRecord Focused {
+		private GunsmithDispatchRecord FocusedTrip {
 			get { return gvTrips.GetFocusedRow() as GunsmithDispatchRecord; }
 		}
 
@@ -123,7 +123,7 @@ namespace BralaTia {
 		}
 
 		private void OpenTrip() {
-			var row = Focused;
+			var row = FocusedTrip;
 			if (row == null) {
 				return;
 			}
@@ -137,7 +137,7 @@ namespace BralaTia {
 		}
 
 		private void bbiOpenJob_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-			var row = Focused;
+			var row = FocusedTrip;
 			if (row == null) {
 				return;
 			}

@@ -142,7 +142,7 @@ namespace BralaTia
             bbiSave.Caption = "Save";
             bbiSave.Id = 2;
             bbiSave.Name = "bbiSave";
-            bbiSave.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys)(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S));
+            bbiSave.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S);
             bbiSave.ItemClick += bbiSave_ItemClick;
             // 
             // bbiTest

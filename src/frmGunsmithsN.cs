@@ -84,14 +84,14 @@ namespace BralaTia
                 _gunsmiths = _store.GetGunsmithInfos();
                 grdGunsmiths.DataSource = _gunsmiths;
 
-                int handle = Math.Max(0, _gunsmiths.FindIndex((GunsmithInfo g) => g.ID == focusId));
+                int index = Math.Max(0, _gunsmiths.FindIndex((GunsmithInfo g) => g.ID == focusId));
 
                 // With no gunsmiths at all, a blank new record is shown so the panel still has
                 // something to edit.
                 if (_gunsmiths.Count > 0)
                 {
-                    gvGunsmiths.FocusedRowHandle = gvGunsmiths.GetRowHandle(handle);
-                    ShowGunsmith(_gunsmiths[handle]);
+                    gvGunsmiths.FocusedRowHandle = gvGunsmiths.GetRowHandle(index);
+                    ShowGunsmith(_gunsmiths[index]);
                 }
                 else
                     ShowGunsmith(new GunsmithInfo());
@@ -202,16 +202,16 @@ namespace BralaTia
             if (!HasChanges)
                 return true;
 
-            DialogResult r = XtraMessageBox.Show(this, "Save your changes to " +
+            DialogResult answer = XtraMessageBox.Show(this, "Save your changes to " +
                 (DetailEditors.Text(txtName).Length > 0 ? DetailEditors.Text(txtName) : "this gunsmith")
                 + "?", "Melvinix Jobcards", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // No leaves without saving: Test or a failed save may have written the edits into the
             // listed row object, so the list is read again from the store. Yes leaves only if Save
             // succeeds. Cancel, or a save that fails validation or storage, keeps the user where
             // they are.
-            if (r == DialogResult.No)
+            if (answer == DialogResult.No)
                 LoadList(_current.ID);
-            return r == DialogResult.No || (r == DialogResult.Yes && Save());
+            return answer == DialogResult.No || (answer == DialogResult.Yes && Save());
         }
 
         private void gvGunsmiths_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
@@ -261,17 +261,17 @@ namespace BralaTia
             if (PubClass.SUPId == 0)
                 return;
 
-            var s = _store.GetSupplierById(PubClass.SUPId);
-            if (s == null)
+            var supplier = _store.GetSupplierById(PubClass.SUPId);
+            if (supplier == null)
                 return;
 
             // Set in code because the designer makes this box read-only. The button is the only
             // way to change it.
-            btnSupplier.EditValue = s.SupplierNumber;
-            txtSupplierName.EditValue = s.SupplierName;
+            btnSupplier.EditValue = supplier.SupplierNumber;
+            txtSupplierName.EditValue = supplier.SupplierName;
 
             if (DetailEditors.Text(txtName).Length == 0)
-                txtName.EditValue = s.SupplierName;
+                txtName.EditValue = supplier.SupplierName;
         }
 
         private void bbiNew_ItemClick(object sender, ItemClickEventArgs e)

@@ -86,18 +86,18 @@ namespace BralaTia
                 // is true or false it is never fetched again for this form.
                 _gunsmithsInUse = JobCardUi.GunsmithsInUse(_store);
             }
-            // gtOut is true while any recorded trip has not been marked Received, meaning the gun
+            // tripOut is true while any recorded trip has not been marked Received, meaning the gun
             // is still out.
-            bool gtOut = _gunsmithTrips.Any(t => !t.Received);
+            bool tripOut = _gunsmithTrips.Any(t => !t.Received);
             // The button is shown when gunsmiths are in use, or when this card already has trips,
             // so past trips stay reachable even if the feature is off.
             bbiGunsmith.Visibility = _gunsmithsInUse == true || _gunsmithTrips.Count > 0
                 ? BarItemVisibility.Always : BarItemVisibility.Never;
-            bbiGunsmith.Caption = gtOut ? "Gunsmith dispatch" : "Send to gunsmith";
+            bbiGunsmith.Caption = tripOut ? "Gunsmith dispatch" : "Send to gunsmith";
             // With a trip out, the button is enabled so the return can be recorded. Otherwise a
             // new trip needs WhyNotSendable to return null. Its last argument is true only when
             // gunsmiths are in use and the user may dispatch.
-            bbiGunsmith.Enabled = onDisk && (gtOut ||
+            bbiGunsmith.Enabled = onDisk && (tripOut ||
                 GunsmithRules.WhyNotSendable(_card, false,
                     _gunsmithsInUse == true && JobCardUi.MayDispatchToGunsmith) == null);
 

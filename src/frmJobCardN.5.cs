@@ -22,8 +22,6 @@ using MelvinixFAC;
 using MelvinixFAMan;
 using MelvinixTasksN;
 using BralaTia.Data;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.Data.Filtering;
 using DevExpress.RichEdit.Layout;
 using MelvinixPrinting;
 namespace BralaTia

@@ -369,15 +369,15 @@ namespace BralaTia
 			// number, and the second is the slot index. For example "J1001, 7" gives job number
 			// "J1001" and slot 7. A string without a second part makes the index throw, which
 			// Load's catch turns into an error and a close.
-			var tScanID = NumberPool.GetNextItemNumber (NumberPool.NumberType.Jobcard, null).Split (',');
-			var tJobNumber = tScanID [0].Trim ();
-			_poolSlot = Convert.ToInt32 (tScanID [1]);
+			var poolParts = NumberPool.GetNextItemNumber (NumberPool.NumberType.Jobcard, null).Split (',');
+			var jobNumber = poolParts [0].Trim ();
+			_poolSlot = Convert.ToInt32 (poolParts [1]);
 
 			// Defaults for a booking: status NEW, Firearm Repair type, Chargeable billing, and
 			// both the required and expected dates 30 days from today.
 			_card = new JobCardRecord
 			{
-				JobNumber = tJobNumber,
+				JobNumber = jobNumber,
 				DateTime = DateTime.Now,
 				JobCardType = "Firearm Repair",
 				BillType = "Chargeable",
@@ -412,7 +412,7 @@ namespace BralaTia
 			// From here the form refers to the pool number. Lists are filled before ShowCard sets
 			// the combo values, and attachments start empty through ShowNew because no stored card
 			// exists yet.
-			sJobNumber = tJobNumber;
+			sJobNumber = jobNumber;
 			LoadLists (_card);
 			ShowCard ();
 			attachmentsBox.ShowNew (User);
@@ -589,7 +589,7 @@ namespace BralaTia
 			var card = _card;
 			// The status colour's red, green and blue parts are written into the label's color tag
 			// as "R,G,B".
-			var status = JobCardUi.StatusColor (card.Status);
+			var statusColor = JobCardUi.StatusColor (card.Status);
 			// Unsaved cards show NOT SAVED YET instead of their stored status.
 			string statusName = _isNew ? "NOT SAVED YET" : JobStatus.Normalize (card.Status);
 			string booked = card.DateTime.HasValue ? card.DateTime.Value.ToString ("d MMM yyyy HH:mm") : "";
@@ -598,7 +598,7 @@ namespace BralaTia
 			// and invoice parts are each left out when they are absent.
 			lblHeader.Text =
 				"<size=+3><b>Job " + card.JobNumber + "</b></size>   " +
-				"<color=" + status.R + "," + status.G + "," + status.B + "><b>" + statusName + "</b></color>" +
+				"<color=" + statusColor.R + "," + statusColor.G + "," + statusColor.B + "><b>" + statusName + "</b></color>" +
 				(booked.Length > 0 ? "   booked " + booked : "") +
 				(String.IsNullOrWhiteSpace (card.CreateUser) ? "" : " by " + card.CreateUser) +
 				(card.IsFromInvoice ? "   (from invoice " + card.InvoiceNumber + ")" : "");

@@ -131,7 +131,7 @@ namespace BralaTia
         /// </summary>
         private JobCardFilter Filter()
         {
-            var oFilter = new JobCardFilter
+            return new JobCardFilter
             {
                 Statuses = Checked(cboStatuses),
                 Types = Checked(cboTypes),
@@ -145,7 +145,6 @@ namespace BralaTia
 
                 Text = DetailEditors.Text(btnSearch)
             };
-            return oFilter;
         }
 
         /// <summary>

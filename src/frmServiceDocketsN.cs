@@ -2,7 +2,7 @@
  * Shows service dockets from a JobCardStore in a read-only grid. RefreshList reloads the grid when
  * the form loads, when the returned toggle changes, when the user presses Enter or the search
  * editor's button, and when Refresh or F5 is used. Each reload reads the current toggle and search
- * text, so the two filters always apply together. The Focused row feeds both open actions: the
+ * text, so the two filters always apply together. The FocusedDocket row feeds both open actions: the
  * docket opens as a modal dialog and reloads the list afterwards, while the job opens in a
  * separate window. The RowStyle handler draws rows whose Closed flag is set in grey.
  */
@@ -92,7 +92,7 @@ namespace BralaTia
         #region Detail
 
         /// <summary>the docket row under the focus row handle</summary>
-        private ServiceDocketRecord Focused
+        private ServiceDocketRecord FocusedDocket
         {
             get
             {
@@ -172,7 +172,7 @@ namespace BralaTia
         /// </summary>
         private void OpenDocket()
         {
-            ServiceDocketRecord docket = Focused;
+            ServiceDocketRecord docket = FocusedDocket;
 
             // With no focused record, the dialog is not shown and the list is not reloaded.
             if (docket == null)
@@ -202,7 +202,7 @@ namespace BralaTia
         /// </summary>
         private void bbiOpenJob_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ServiceDocketRecord docket = Focused;
+            ServiceDocketRecord docket = FocusedDocket;
 
             // A docket with a null or blank job number does nothing when this is pressed.
             if (docket != null && !string.IsNullOrWhiteSpace(docket.JobNumber))

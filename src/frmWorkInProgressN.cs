@@ -173,19 +173,19 @@ namespace BralaTia
         private void gvWip_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
             // Rows that are not a WorkInProgressRow, such as group rows, are left unstyled.
-            WorkInProgressRow r = gvWip.GetRow(e.RowHandle) as WorkInProgressRow;
-            if (r == null) return;
+            WorkInProgressRow row = gvWip.GetRow(e.RowHandle) as WorkInProgressRow;
+            if (row == null) return;
 
             // Only the date part is compared, so a job needed today is not late and one needed
             // yesterday is. This matches the late count in the summary.
-            if (e.Column == colRequired && r.CustReqDate.HasValue && r.CustReqDate.Value.Date < DateTime.Today)
+            if (e.Column == colRequired && row.CustReqDate.HasValue && row.CustReqDate.Value.Date < DateTime.Today)
                 e.Appearance.ForeColor = Color.Firebrick;
 
-            if (e.Column == colJob && r.Alert)
+            if (e.Column == colJob && row.Alert)
                 e.Appearance.ForeColor = Color.Firebrick;
 
             // Exactly 7 days turns bold, 6 does not.
-            if (e.Column == colDays && r.DaysOnTask >= 7)
+            if (e.Column == colDays && row.DaysOnTask >= 7)
                 e.Appearance.FontStyleDelta = FontStyle.Bold;
         }
 
@@ -194,9 +194,9 @@ namespace BralaTia
         {
             // MousePosition is in screen coordinates, so it is converted to grid coordinates
             // before the hit test.
-            GridHitInfo h = gvWip.CalcHitInfo(grdWip.PointToClient(Control.MousePosition));
+            GridHitInfo hit = gvWip.CalcHitInfo(grdWip.PointToClient(Control.MousePosition));
             // Double-clicks on group rows, headers or empty space open nothing.
-            if (!h.InRow || gvWip.IsGroupRow(h.RowHandle)) return;
+            if (!hit.InRow || gvWip.IsGroupRow(hit.RowHandle)) return;
             OpenFocused();
         }
 
@@ -216,7 +216,7 @@ namespace BralaTia
             // The jobcard opens without blocking, so this list may already be closed when the
             // jobcard closes, and the IsDisposed check skips the refresh in that case. Each
             // jobcard opened adds its own handler.
-            frm.FormClosed += (s2, e2) => { if (!IsDisposed) RefreshList(); };
+            frm.FormClosed += (s, args) => { if (!IsDisposed) RefreshList(); };
             frm.Show();
         }
 

@@ -374,7 +374,7 @@ namespace BralaTia.Data
         {
             // Missing dates become DateTime.MinValue rather than null, so a date not yet set reads
             // as that value.
-            var d = new GunsmithDispatchRecord
+            return new GunsmithDispatchRecord
             {
                 ID = Int(r, "ID"), JobNumber = Str(r, "JobNumber").Trim(), GunsmithID = Int(r, "GunsmithID"), FirearmID = Int(r, "FirearmID"),
                 NotesOut = Str(r, "NotesOut"), DateOut = NDate(r, "DateOut") ?? DateTime.MinValue, Dispatched = Bool(r, "Dispatched"),
@@ -384,7 +384,6 @@ namespace BralaTia.Data
                 GunSmithJobNumber = Str(r, "GunSmithJobNumber").Trim(), JobCardCreated = Bool(r, "JobCardCreated"),
                 Status = JobStatus.Normalize(Str(r, "Status")), GunsmithName = Str(r, "GunsmithName").Trim(), CustomerName = Str(r, "CustomerName").Trim()
             };
-            return d;
         }
     }
 }

@@ -36,50 +36,50 @@ namespace BralaTia.Data
             // A null filter behaves as an empty one: no conditions and the default row limit.
             filter = filter ?? new JobCardFilter();
 
-            var @where = new List<string>();
+            var where = new List<string>();
             var binds = new List<Action<SqlCommand>>();
 
             if (filter.From.HasValue)
             {
-                @where.Add("J.[DateTime] >= @from");
+                where.Add("J.[DateTime] >= @from");
                 // From counts from its own midnight, inclusive. To is moved to midnight of the
                 // next day and used as an exclusive bound, so the whole To day is included.
                 binds.Add(c => PDate(c, "@from", filter.From.Value.Date));
             }
             if (filter.To.HasValue)
             {
-                @where.Add("J.[DateTime] < @to");
+                where.Add("J.[DateTime] < @to");
                 binds.Add(c => PDate(c, "@to", filter.To.Value.Date.AddDays(1)));
             }
 
             // A null Statuses list adds no condition, but a list with no usable entries matches
             // nothing. Statuses are normalised first and compared against the trimmed, upper-cased
             // column.
-            AddIn(@where, binds, "UPPER(LTRIM(RTRIM(J.Status)))", "@st",
+            AddIn(where, binds, "UPPER(LTRIM(RTRIM(J.Status)))", "@st",
                 filter.Statuses == null ? null : new List<string>(filter.Statuses.Select(JobStatus.Normalize)), 15);
-            AddIn(@where, binds, "LTRIM(RTRIM(J.JobCardType))", "@ty", filter.Types, 100);
+            AddIn(where, binds, "LTRIM(RTRIM(J.JobCardType))", "@ty", filter.Types, 100);
 
             // Location, JobCardStatus and Technician each must match exactly after trimming both
             // sides.
             if (!string.IsNullOrWhiteSpace(filter.Location))
             {
-                @where.Add("LTRIM(RTRIM(J.Location)) = @loc");
+                where.Add("LTRIM(RTRIM(J.Location)) = @loc");
                 binds.Add(c => P(c, "@loc", filter.Location.Trim(), 100));
             }
             if (!string.IsNullOrWhiteSpace(filter.JobCardStatus))
             {
-                @where.Add("LTRIM(RTRIM(J.JobCardStatus)) = @jcs");
+                where.Add("LTRIM(RTRIM(J.JobCardStatus)) = @jcs");
                 binds.Add(c => P(c, "@jcs", filter.JobCardStatus.Trim(), 100));
             }
             if (!string.IsNullOrWhiteSpace(filter.Technician))
             {
-                @where.Add("LTRIM(RTRIM(J.Technician)) = @tech");
+                where.Add("LTRIM(RTRIM(J.Technician)) = @tech");
                 binds.Add(c => P(c, "@tech", filter.Technician.Trim(), 20));
             }
 
             if (!string.IsNullOrWhiteSpace(filter.Text))
             {
-                @where.Add("(J.JobNumber LIKE @txt OR J.CustomerNumber LIKE @txt OR CAST(J.CustomerName AS nvarchar(400)) LIKE @txt " +
+                where.Add("(J.JobNumber LIKE @txt OR J.CustomerNumber LIKE @txt OR CAST(J.CustomerName AS nvarchar(400)) LIKE @txt " +
                            "OR J.TelCellNumber LIKE @txt OR D.SerialNumber LIKE @txt OR D.Make LIKE @txt OR D.Model LIKE @txt OR J.InvoiceNumber LIKE @txt)");
                 // The search text is escaped for LIKE and wrapped in %. It is also matched against
                 // the serial, make and model that the OUTER APPLY below pulls from the detail
@@ -110,7 +110,7 @@ namespace BralaTia.Data
             sql.Append(") X WHERE X.Ord = CASE LTRIM(RTRIM(J.JobCardType)) WHEN 'Firearm Repair' THEN 1 WHEN 'Cycle Repair' THEN 2 WHEN 'GS Firearm Build' THEN 3 WHEN 'General Repair' THEN 4 ELSE X.Ord END ");
             sql.Append("ORDER BY X.Ord) D");
             // With no conditions the WHERE is omitted entirely.
-            if (@where.Count > 0) sql.Append(" WHERE ").Append(string.Join(" AND ", @where));
+            if (where.Count > 0) sql.Append(" WHERE ").Append(string.Join(" AND ", where));
             sql.Append(" ORDER BY J.[DateTime] DESC, J.ID DESC");
 
             return Query(sql.ToString(), c =>

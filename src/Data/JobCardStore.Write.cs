@@ -151,7 +151,7 @@ namespace BralaTia.Data
                 // read under the same transaction so the change notes below are accurate
                 var before = Query(cn, tx, "SELECT JobCardStatus, BillType, Location FROM dbo.JobCard WITH (UPDLOCK) WHERE JobNumber = @j",
                     c => P(c, "@j", jc.JobNumber, 50),
-                    r => new { Status = Str(r, "JobCardStatus").Trim(), Bill = Str(r, "BillType").Trim(), Location = Str(r, "Location").Trim() })
+                    r => new { JobCardStatus = Str(r, "JobCardStatus").Trim(), Bill = Str(r, "BillType").Trim(), Location = Str(r, "Location").Trim() })
                     .FirstOrDefault();
                 // A card missing under the lock was deleted after it was loaded.
                 if (before == null) throw new InvalidOperationException("Jobcard " + jc.JobNumber + " no longer exists.");
@@ -200,7 +200,7 @@ namespace BralaTia.Data
                 var newStatus = (jc.JobCardStatus ?? "").Trim();
                 // Compared as trimmed text, ignoring case: changing awaiting parts to AWAITING
                 // PARTS writes no history row and no note.
-                if (!string.Equals(before.Status, newStatus, StringComparison.OrdinalIgnoreCase))
+                if (!string.Equals(before.JobCardStatus, newStatus, StringComparison.OrdinalIgnoreCase))
                 {
                     // The history row takes the normalised user and a Time of 0.
                     Exec(cn, tx, "INSERT INTO dbo.JobCardStatusHistory (JobNumber, [User], Status, [Date], [Time]) VALUES (@j, @u, @s, GETDATE(), 0)",

@@ -272,8 +272,8 @@ namespace BralaTia.Data
         {
             // For example, creator " user1" and current user "USER1" are equal once normalized, so
             // the result is empty. Creator "USER1" with current user "USER2" returns USER1.
-            string c = NormalizeUser(createUser);
-            return c.Length > 0 && c != NormalizeUser(currentUser) ? c : "";
+            string creator = NormalizeUser(createUser);
+            return creator.Length > 0 && creator != NormalizeUser(currentUser) ? creator : "";
         }
 
         /// <summary>
