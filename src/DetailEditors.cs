@@ -6,7 +6,6 @@
 namespace BralaTia
 {
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Controls;
 
     using BralaTia.Data;
 

@@ -8,8 +8,6 @@
  */
 namespace BralaTia
 {
-    using DevExpress.XtraPrinting;
-    using DevExpress.XtraReports.UI;
     using DevExpress.XtraRichEdit;
 
     using MelvinixCore.Classes;
@@ -26,7 +24,6 @@ namespace BralaTia
     using System.IO;
     using System.Threading.Tasks;
 
-    using SmtpMail = EASendMail.SmtpMail;
     using SmtpServer = EASendMail.SmtpServer;
 
     // The new-job e-mail: the branded html body where the bonus setting is on, or the

@@ -7,16 +7,13 @@
  */
 namespace BralaTia
 {
-    using melvinix;
 
-    using MelvinixCore.Classes;
     using MelvinixCore.GeneralUI;
 
     using BralaTia.Data;
 
     using System;
     using System.Drawing;
-    using System.Runtime.Versioning;
     using System.Windows.Forms;
 
     // The shared helpers used by the job card screens: the icon finder, the standard

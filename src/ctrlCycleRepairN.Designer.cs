@@ -1,9 +1,6 @@
 using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
 using BralaTia.Data;
 
 namespace BralaTia

@@ -5,8 +5,6 @@
  * locked. The gunsmith list is reloaded from JobCardStore on every ShowDetail call.
  */
 using System;
-using System.ComponentModel;
-using System.Windows.Forms;
 using BralaTia.Data;
 
 namespace BralaTia {

@@ -7,7 +7,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using BralaTia.Data;

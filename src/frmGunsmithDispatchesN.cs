@@ -6,14 +6,9 @@
  * separate modeless form and reloads nothing.
  */
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout;
 
 using BralaTia.Data;
 

@@ -1,5 +1,3 @@
-using DevExpress.XtraEditors;
-
 namespace BralaTia
 {
     partial class frmGunsmithsN

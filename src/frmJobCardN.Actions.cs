@@ -9,20 +9,11 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraRichEdit;
-using DevExpress.XtraPrinting;
 using System.Reflection;
 
 using MelvinixDataLib;

@@ -2,20 +2,7 @@
  * Builds the job card's ribbon, editors, read-only grids and tabbed layout, and wires their events
  * to handlers.
  */
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Base;
-
 using MelvinixCore;
-using MelvinixDataLib;
-using MelvinixPrinting;
-using MelvinixShared;
-
-using MelvinixTasksN;
 
 namespace BralaTia
 {

@@ -2,28 +2,9 @@
  * Lets other parts of the application open this ribbon job card window through two shared
  * interfaces, whose explicit implementations forward to the form's own Show and ShowDialog.
  */
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using MelvinixCore;
-using MelvinixShared;
-using BralaTia;
-using System.Data.OleDb;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
-using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using MelvinixDataLib;
-using MelvinixFAC;
-using MelvinixFAMan;
-using MelvinixTasksN;
-using BralaTia.Data;
-using DevExpress.RichEdit.Layout;
-using MelvinixPrinting;
 namespace BralaTia
 {
     public partial class frmJobCardN : RibbonForm, MelvinixCore.IJobCardForm, INewJobCardForm

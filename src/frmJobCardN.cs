@@ -13,13 +13,10 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using MelvinixCore;
 using MelvinixDataLib;
 using BralaTia.Data;
-using DevExpress.XtraLayout.Customization;
 using System.Diagnostics;
 namespace BralaTia
 {	

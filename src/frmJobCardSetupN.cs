@@ -8,9 +8,7 @@
  */
 using System;
 using System.Collections.Generic;
-using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraLayout;
 using BralaTia.Data;
 
 namespace BralaTia

@@ -9,12 +9,10 @@
  */
 using System;
 using System.Windows.Forms;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Collections.Generic;
-using System.Linq;
 
 using MelvinixCore;
 using MelvinixDataLib;

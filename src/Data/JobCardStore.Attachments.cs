@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using MelvinixTasksN.Data;
-using MelvinixDataLib;
 
 namespace BralaTia.Data
 {

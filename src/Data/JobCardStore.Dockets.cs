@@ -8,11 +8,8 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using MelvinixDataLib;
-using BralaTia;
 
 namespace BralaTia.Data
 {

@@ -12,8 +12,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using MelvinixDataLib;
-using BralaTia;
 
 namespace BralaTia.Data
 {

@@ -11,11 +11,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MelvinixFAC;
-using BralaTia;
 using System.Data;
 using System.Data.SqlClient;
-using MelvinixDataLib;
 
 namespace BralaTia.Data
 {

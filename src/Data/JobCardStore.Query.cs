@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using MelvinixDataLib;
 
 namespace BralaTia.Data
 {

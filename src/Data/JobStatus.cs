@@ -3,7 +3,6 @@
  * with them. Callers compare Normalize's result against these constants, which are all upper case
  * so that the comparison can match.
  */
-using System;
 
 namespace BralaTia.Data
 {

@@ -12,12 +12,10 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using MelvinixDataLib;
 using BralaTia.Data;
 using MelvinixPrinting.Classes;
-using melvinix;
 
 namespace BralaTia.Reports
 {

@@ -4,7 +4,6 @@
  * card (bsJC), the firearm when the job is a firearm repair (the FirearmRepair section over
  * bsFaRepair) and the terms, with dispatch and receipt signatures at the end.
  */
-using DevExpress.XtraReports.UI;
 
 namespace BralaTia.Reports
 {

@@ -5,7 +5,6 @@
  * no customer copy and no build section; JobCardPrinting.BuildDispatchNote shows the one section
  * that matches the job type.
  */
-using DevExpress.XtraReports.UI;
 
 namespace BralaTia.Reports
 {

@@ -5,7 +5,6 @@
  * settings when they are there.
  */
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 
 namespace BralaTia.Reports
 {

@@ -3,8 +3,6 @@
  * first parameter (CustomerName), and a short note that the job card is attached. JobCardMailer
  * exports it to MHT and turns that into the HTML body.
  */
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 
 namespace BralaTia.Reports
 {

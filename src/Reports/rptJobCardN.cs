@@ -6,7 +6,6 @@
  * fills the sources and shows the pair of sections that matches the job type; a section whose
  * detail source holds no record prints its header only.
  */
-using DevExpress.XtraReports.UI;
 
 namespace BralaTia.Reports
 {

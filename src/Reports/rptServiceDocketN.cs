@@ -6,14 +6,6 @@
  * through bsDocket. The letterhead picture, the two letterhead labels and the printed-stamp label
  * are public and get no content here.
  */
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Expressions;
-using DevExpress.XtraReports.UI;
-using BralaTia.Data;
 
 namespace BralaTia.Reports
 {

@@ -58,22 +58,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 }
 
-namespace DevExpress.XtraGrid.Views.Card
-{
-    // Placeholder: the namespace is only imported.
-    internal static class CardNamespace
-    {
-    }
-}
-
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    // Placeholder: the namespace is only imported.
-    internal static class LayoutNamespace
-    {
-    }
-}
-
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);

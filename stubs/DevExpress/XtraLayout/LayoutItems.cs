@@ -12,14 +12,6 @@ namespace DevExpress.XtraLayout.Utils
     public enum LayoutVisibility { Always, Never }
 }
 
-namespace DevExpress.XtraLayout.Customization
-{
-    // The callers only import this namespace.
-    internal static class NamespaceMarker
-    {
-    }
-}
-
 namespace DevExpress.XtraLayout
 {
     public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AutoSize }

@@ -303,11 +303,3 @@ namespace DevExpress.XtraReports.Parameters
         }
     }
 }
-
-namespace DevExpress.XtraReports.Expressions
-{
-    // the namespace is imported by the module; expressions are plain strings
-    internal static class ExpressionsNamespace
-    {
-    }
-}

@@ -116,11 +116,3 @@ namespace DevExpress.XtraRichEdit
         }
     }
 }
-
-namespace DevExpress.RichEdit.Layout
-{
-    // the namespace is imported by the module; nothing in it is used
-    internal static class LayoutNamespace
-    {
-    }
-}
