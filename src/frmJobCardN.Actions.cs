@@ -431,7 +431,7 @@ namespace BralaTia
                     _store.CreateJobCard(_card, _detail, User);
                     // The reserved number is marked used only after CreateJobCard has succeeded,
                     // so a failed create leaves it reserved for FormClosing to cancel.
-                    NumberPool.SetAsUsedPoolNumber(_card.JobNumber, _poolSlot, NumberPool.NumberType.JobCard);
+                    NumberPool.SetAsUsedPoolNumber(_card.JobNumber, _poolSlot, NumberPool.NumberType.Jobcard);
                     // _isNew flips straight after the create. From here on FormClosing no longer
                     // cancels the pool number, even if a later step throws.
                     _isNew = false;
@@ -534,7 +534,7 @@ namespace BralaTia
                 {
                     // Giving the number back is best-effort. Any error is swallowed so the form
                     // still closes.
-                    try { NumberPool.CancelPoolNumber(_card.JobNumber, _poolSlot, NumberPool.NumberType.JobCard); }
+                    try { NumberPool.CancelPoolNumber(_card.JobNumber, _poolSlot, NumberPool.NumberType.Jobcard); }
                     catch { }
                 }
                 return;

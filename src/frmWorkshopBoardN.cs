@@ -117,7 +117,7 @@ namespace BralaTia
                 {
                     cboTechnician.Properties.Items.Add(AllTechnicians);
                     cboTechnician.Properties.Items.AddRange(_technicians.ToArray());
-                    cboTechnician.Properties.Items.Add("(not assigned)");
+                    cboTechnician.Properties.Items.Add(WorkshopBoard.Unassigned);
                     cboTechnician.EditValue = AllTechnicians;
                 }
                 else

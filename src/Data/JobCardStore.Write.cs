@@ -124,7 +124,7 @@ namespace BralaTia.Data
                 // The first StatusHistory row records NEW with no technician or task, and the card
                 // gets its default GENTask labour line with quantity 1 at no charge.
                 InsertStatusHistory(cn, tx, jc.JobNumber, user, "NEW", null, null, null);
-                InsertTask(cn, tx, jc.JobNumber, "GENTask", "General Task", 1, 0, 0);
+                InsertTask(cn, tx, jc.JobNumber, GeneralTask.PartNumber, GeneralTask.Description, 1, 0, 0);
 
                 return true;
             });

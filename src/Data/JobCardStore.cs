@@ -314,8 +314,8 @@ namespace BralaTia.Data
                 c =>
                 {
                     P(c, "@j", jobNumber, 20);
-                    P(c, "@p", "GENTask", 50);
-                    P(c, "@d", "General Task", 255);
+                    P(c, "@p", GeneralTask.PartNumber, 50);
+                    P(c, "@d", GeneralTask.Description, 255);
                 });
             // A labour row is offered only if no uncompleted WIP history row points at it, so a
             // task someone is timing is hidden.

@@ -16,8 +16,7 @@ namespace MelvinixDataLib
 
         public enum NumberField { LongField1, Jobcard, ServiceDocketNumber }
 
-        /// <summary>Jobcard and JobCard are two spellings of the one job-card pool.</summary>
-        public enum NumberType { Jobcard = 0, JobCard = 0, ServiceDocket = 1 }
+        public enum NumberType { Jobcard, ServiceDocket }
 
         private const int MinFree = 5;
         private const int TopUp = 10;
