@@ -276,10 +276,8 @@ namespace BralaTia
 
             JobCardRecord c = _card;
             c.CustomerNumber = (customer.CustomerNumber ?? "").Trim();
-            // Each part is trimmed and the non-blank ones are joined with spaces. Title "Mr",
-            // initial "J" and name "Smith" give "Mr J Smith". With no title, or no initial, the
-            // part is left out: "J Smith", "Mr Smith".
-            c.CustomerName = string.Join(" ", new[] { customer.Title, customer.Initial, customer.CustomerName }.Select(p => (p ?? "").Trim()).Where(p => p.Length > 0));
+            // The same name the store's customer contact gives: "Mr J Smith", "Mr Smith".
+            c.CustomerName = JobCardRules.CustomerFullName(customer.Title, customer.Initial, customer.CustomerName);
             c.Address1 = customer.Address1;
             c.Address2 = customer.Address2;
             c.Address3 = customer.Address3;

@@ -99,14 +99,13 @@ namespace BralaTia.Data
         /// <summary>The customer's contact details, by customer number.</summary>
         public CustomerContact GetCustomerContact(string customerNumber)
         {
-            // The name joins the non-blank of Title, Initial and CustomerName, each trimmed, with
-            // spaces. Mr, A and B give Mr A B, a blank title gives A B and a blank initial Mr B.
+            // The name is JobCardRules.CustomerFullName of Title, Initial and CustomerName.
             return Query("SELECT TOP 1 * FROM dbo.Customer WHERE CustomerNumber = @c",
                 c => P(c, "@c", (customerNumber ?? "").Trim(), 50),
                 r => new CustomerContact
                 {
                     CustomerNumber = Str(r, "CustomerNumber").Trim(),
-                    Name = string.Join(" ", new[] { "Title", "Initial", "CustomerName" }.Select(n => Str(r, n).Trim()).Where(n => n.Length > 0)),
+                    Name = JobCardRules.CustomerFullName(Str(r, "Title"), Str(r, "Initial"), Str(r, "CustomerName")),
                     IdNumber = Str(r, "IdCoNo").Trim(),
                     Address1 = Str(r, "Address1"), Address2 = Str(r, "Address2"), Address3 = Str(r, "Address3"), Address4 = Str(r, "Address4"),
                     AddressCode = Str(r, "AddressCode"),

@@ -10,6 +10,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Transactions;
 
@@ -179,6 +180,13 @@ namespace BralaTia.Data
             // Unlike NoteEntry, this text starts with CRLF, so appending it to existing text
             // places it on a new line.
             return "\r\n" + now + ": FROM JOBCARD: (" + (jobNumber ?? "").Trim() + ") " + NormalizeUser(user) + " : " + (text ?? "").Trim();
+        }
+
+        // A customer's name as shown on a card: the non-blank of title, initial and name, each
+        // trimmed, joined with spaces. Mr, J and Smith give "Mr J Smith"; a blank initial "Mr Smith".
+        public static string CustomerFullName(string title, string initial, string name)
+        {
+            return string.Join(" ", new[] { title, initial, name }.Select(p => (p ?? "").Trim()).Where(p => p.Length > 0));
         }
 
         // Trimmed, upper-case user name.
